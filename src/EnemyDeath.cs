@@ -8,8 +8,7 @@ public class EnemyDeath : MonoBehaviour {
     GetComponent<Animation>().Play("death");
     // Removing the controller stops further movement and collisions while the death animation
     // plays.
-    CharacterController cont=(CharacterController)GetComponent(typeof(CharacterController));
-    Destroy(cont);
+    Destroy(GetComponent<CharacterController>());
     // Waits 3 seconds so the death animation can finish before removal.
     Destroy(gameObject, 3);
    }

@@ -59,7 +59,6 @@ public class Component : Object {
  public Transform transform => gameObject.transform;
  public string tag => gameObject.tag;
  public T GetComponent<T>() => gameObject.GetComponent<T>();
- public Component GetComponent(Type type) => gameObject.Get(type);
 }
 
 public class MonoBehaviour : Component {
