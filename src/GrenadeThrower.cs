@@ -9,12 +9,11 @@ public class GrenadeThrower : MonoBehaviour {
  void Update () {
   if(Input.GetMouseButtonDown(0))
   { 
-   Rigidbody grenadeClone = null;
-   grenadeClone = Instantiate(grenade, transform.position, transform.rotation);
+   Rigidbody grenadeClone = Instantiate(grenade, transform.position, transform.rotation);
 
    // Velocity is set directly, ignoring the clone's mass; the speed equals throwPower along local
    // forward.
-   grenadeClone.velocity = this.transform.TransformDirection (Vector3.forward * throwPower);
+   grenadeClone.velocity = transform.TransformDirection (Vector3.forward * throwPower);
   }
  }
 }

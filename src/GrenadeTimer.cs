@@ -25,8 +25,7 @@ public class GrenadeTimer : MonoBehaviour {
    }
     public void ThrowGrenade(){
 
-     Rigidbody grenadeClone = null;
-     grenadeClone = Instantiate(grenade, transform.position, transform.rotation);
+     Rigidbody grenadeClone = Instantiate(grenade, transform.position, transform.rotation);
      grenadeClone.velocity = transform.TransformDirection ( Vector3.forward * throwPower);
   }
         

@@ -20,7 +20,7 @@ public class ScoreKeeper : MonoBehaviour {
   if (timeLeft <= 0)
   {
    GameOver();
-   this.menu.SetActive(true);
+   menu.SetActive(true);
    shoot.SetActive(false);
    timeOff.SetActive(true);
    timeOn.SetActive(false);
