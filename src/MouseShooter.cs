@@ -12,10 +12,10 @@ public float distance = 10.0f;
   // The z value is the distance in front of the camera at which the mouse point is projected.
   Vector3 v=new Vector3(Input.mousePosition.x,Input.mousePosition.y,distance);
   v=Camera.main.ScreenToWorldPoint(v);
-  var clon = Instantiate(prefab,transform.position,Quaternion.identity) as GameObject;
-  clon.transform.LookAt(v);
+  var clone = Instantiate(prefab,transform.position,Quaternion.identity);
+  clone.transform.LookAt(v);
   Debug.Log(v);
   // The prefab must have a Rigidbody, or GetComponent returns null and this line throws.
-  clon.GetComponent<Rigidbody>().AddForce(clon.transform.forward*1000);
+  clone.GetComponent<Rigidbody>().AddForce(clone.transform.forward*1000);
  }
 }
